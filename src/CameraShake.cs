@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class CameraShake : MonoBehaviour
+{
+    public GameObject speedEffect;
+    public Transform camTransform;
+    public float shakeAmount = 0.7f;
+
+    void Awake()
+    {
+        if (camTransform == null)
+        {
+            camTransform = GetComponent(typeof(Transform)) as Transform;
+        }
+    }
+
+    void Update()
+    {
+        if (General.selectedCar.GetComponent<RCC_CarControllerV3>().speed > 100)
+        {
+            // Offsets the local position from this object's world position by up to shakeAmount in
+            // any direction.
+            camTransform.localPosition = transform.position + Random.insideUnitSphere * shakeAmount;
+        }
+
+        // The effect is set every frame: shown above 180, hidden at or below.
+        if (General.selectedCar.GetComponent<RCC_CarControllerV3>().speed > 180)
+        {
+            speedEffect.SetActive(true);
+        }
+        else
+        {
+            speedEffect.SetActive(false);
+        }
+
+    }
+}

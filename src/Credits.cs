@@ -1,0 +1,29 @@
+using UnityEngine;
+using admob;
+
+public class Credits : MonoBehaviour
+{
+    void Start()
+    {
+        // Resets time scale in case an earlier scene changed it.
+        Time.timeScale = 1;
+        Admob.Instance().removeBanner("defaultBanner");
+        GetComponent<AudioSource>().Play();
+    }
+
+    void Update()
+    {
+        if (Input.GetKeyDown(KeyCode.Escape))
+        {
+            Application.Quit();
+        }
+    }
+
+    /// <summary>
+    /// Quits when the tween finishes, the same as Escape.
+    /// </summary>
+    public void OnTweenFinished()
+    {
+        Application.Quit();
+    }
+}
