@@ -218,6 +218,7 @@ completed = true;
 				PlayerPrefs.SetInt("CASH",PlayerPrefs.GetInt("CASH") + 8000);
 				}
 			}
+			playerFinishingPosition.text = Positions.playerposition;
 			if(!once)
 			{
 				if(PlayerPrefs.GetInt("ADSUNLOCK") != 1)
