@@ -5,15 +5,6 @@ using static Session;
 /// <summary>One test a job of the races (JOBS.md 13-18, 22).</summary>
 public class RaceTests
 {
-	static Session Race(int track = 1)
-	{
-		var game = new Session(() => PlayerPrefs.SetInt("TRACK" + track, 1));
-		game.Do("click ClaimRewardButton");
-		game.ToCarSelection(track);
-		game.StartRace();
-		return game;
-	}
-
 	[Fact]
 	public void RaceStart_HoldsTheCarCountsDownAndLetsAllGo()
 	{
@@ -95,9 +86,7 @@ public class RaceTests
 	[Fact]
 	public void Knockout_LastCarIsOutAndTheNextRaceHidesIt()
 	{
-		using var game = new Session();
-		game.Do("click ClaimRewardButton", "click PlayKnockoutMode", "frames 80", "trigger MainCamera CarStand", "frames 10");
-		game.StartRace();
+		using var game = Knockout();
 		Assert.Equal(4, Application.loadedLevel);
 		for (int car = 1; car <= 4; car++)
 			game.Do("trigger Checkpoint1 EnemyCar" + car);

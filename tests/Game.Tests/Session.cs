@@ -55,6 +55,25 @@ public sealed class Session : IDisposable
 
 	public static string Ago(TimeSpan span) { return Convert.ToString(DateTime.Now - span); }
 
+	/// <summary>A new player's circuit race on an unlocked track, started.</summary>
+	public static Session Race(int track = 1)
+	{
+		var game = new Session(() => PlayerPrefs.SetInt("TRACK" + track, 1));
+		game.Do("click ClaimRewardButton");
+		game.ToCarSelection(track);
+		game.StartRace();
+		return game;
+	}
+
+	/// <summary>A new player's first knockout race, started.</summary>
+	public static Session Knockout()
+	{
+		var game = new Session();
+		game.Do("click ClaimRewardButton", "click PlayKnockoutMode", "frames 80", "trigger MainCamera CarStand", "frames 10");
+		game.StartRace();
+		return game;
+	}
+
 	/// <summary>From the menu through circuit mode and the camera's flight to the chosen car.</summary>
 	public void ToCarSelection(int track = 1)
 	{
