@@ -177,8 +177,8 @@ public class GameHost
 	{
 		var trigger = Object(name);
 		var other = Object(otherName, true);
-		if (!other.activeInHierarchy)
-			throw new HostError(otherName + " is not active");
+		if (!trigger.activeInHierarchy || !other.activeInHierarchy)
+			throw new HostError((trigger.activeInHierarchy ? otherName : name) + " is not active");
 		var collider = other.GetComponent<Collider>() ?? throw new HostError(otherName + " has no collider");
 		foreach (var c in trigger.GetComponents())
 			Engine.Send(c, message, collider);

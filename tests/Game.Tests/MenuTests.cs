@@ -43,14 +43,12 @@ public class MenuTests
 	public void WelcomeReward_PaysOnceAndWritesTheCarStats()
 	{
 		using var game = new Session();
-		{
-			Assert.Equal(1f, Alpha("claimRewardPanel"));
-			game.Do("click ClaimRewardButton");
-			Assert.Equal(50, Cash);
-			Assert.Equal(0f, Alpha("claimRewardPanel"));
-			Assert.Equal(0.8f, PlayerPrefs.GetFloat("CAR10STABILITY"));
-			Assert.Equal(1, PlayerPrefs.GetInt("CLICKABLE"));
-		}
+		Assert.Equal(1f, Alpha("claimRewardPanel"));
+		game.Do("click ClaimRewardButton");
+		Assert.Equal(50, Cash);
+		Assert.Equal(0f, Alpha("claimRewardPanel"));
+		Assert.Equal(0.8f, PlayerPrefs.GetFloat("CAR10STABILITY"));
+		Assert.Equal(1, PlayerPrefs.GetInt("CLICKABLE"));
 		game.Restart();
 		Assert.Equal(0f, Alpha("claimRewardPanel"));
 		Assert.Equal(50, Cash);
@@ -163,20 +161,18 @@ public class MenuTests
 	public void Customise_BuysAHoodOnceAndRestoresItAtTheNextStart()
 	{
 		using var game = new Session(() => PlayerPrefs.SetInt("CASH", 60));
-		{
-			game.Do("click CustomizeCarButton", "click SelectHoodCustomization", "frames 12");
-			Assert.Equal(0f, X("customizeSprite"));
-			Assert.Equal(1f, Alpha("customizeHood"));
-			Assert.Equal(165f, Find("Car01").transform.localEulerAngles.y, 2);
-			game.Do("click SelectHood02");
-			Assert.Equal(10, Cash);
-			Assert.True(Find("Car01Hood2").activeSelf);
-			game.Do("click SelectHood01", "click SelectHood02");
-			Assert.Equal(10, Cash);
-			Assert.False(Find("Car01Hood1").activeSelf);
-			game.Do("click CustomizeCarBack", "frames 12");
-			Assert.Equal(2000f, X("customizeSprite"));
-		}
+		game.Do("click CustomizeCarButton", "click SelectHoodCustomization", "frames 12");
+		Assert.Equal(0f, X("customizeSprite"));
+		Assert.Equal(1f, Alpha("customizeHood"));
+		Assert.Equal(165f, Find("Car01").transform.localEulerAngles.y, 2);
+		game.Do("click SelectHood02");
+		Assert.Equal(10, Cash);
+		Assert.True(Find("Car01Hood2").activeSelf);
+		game.Do("click SelectHood01", "click SelectHood02");
+		Assert.Equal(10, Cash);
+		Assert.False(Find("Car01Hood1").activeSelf);
+		game.Do("click CustomizeCarBack", "frames 12");
+		Assert.Equal(2000f, X("customizeSprite"));
 		game.Restart();
 		Assert.True(Find("Car01Hood2").activeSelf);
 		Assert.False(Get<UILabel>("hoodsPrice2").enabled);

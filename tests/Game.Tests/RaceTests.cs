@@ -52,6 +52,7 @@ public class RaceTests
 		Assert.Equal("LAST LAP", Label("lapreminder"));
 		Assert.Equal("2", Label("currentLapLabel"));
 		Assert.Equal("PLAYER", Label("first"));
+		Assert.True(Get<AudioSource>("firstPositionSound").isPlaying);
 		Assert.Equal(3, Get<PlayerPositionWayPoints>("Car01").waypointCounter);
 		bool crowd = false;
 		for (int i = 0; i < 170; i++)
@@ -166,8 +167,13 @@ public class RaceTests
 		var map = Find("mapCamera").transform;
 		Assert.Equal(300f, map.position.y);
 		Assert.Equal(car.position.x, map.position.x);
+		game.Do("set mainCamera SmoothFollowCSharp.enabled false", "set Car01 RCC_CarControllerV3.speed 100", "frames 1");
+		var still = main.position;
+		game.Do("frames 1");
+		Assert.Equal(still, main.position);
 		game.Do("set Car01 RCC_CarControllerV3.speed 150", "frames 1");
-		Assert.InRange((main.localPosition - main.position).magnitude, 0f, 0.7f);
+		Assert.NotEqual(still, main.position);
+		Assert.InRange((main.position - still).magnitude, 0f, 0.7f);
 		Assert.False(Find("speedEffect").activeSelf);
 		game.Do("set Car01 RCC_CarControllerV3.speed 190", "frames 1");
 		Assert.True(Find("speedEffect").activeSelf);
