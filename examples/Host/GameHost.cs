@@ -168,8 +168,7 @@ public class GameHost
 		}
 		catch (TargetInvocationException e)
 		{
-			Engine.Errors.Add(e.InnerException);
-			Console.WriteLine("Exception: " + e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+			Engine.Report(e.InnerException);
 		}
 	}
 

@@ -64,12 +64,12 @@ public static class Scenes
 		{
 			if (f.GetValue(script) != null)
 				continue;
-			bool isNew = !Engine.Objects.Any(g => string.Equals(g.name, f.Name, StringComparison.OrdinalIgnoreCase));
 			if (f.FieldType == typeof(GameObject))
 				f.SetValue(script, Obj(f.Name));
 			else if (typeof(Component).IsAssignableFrom(f.FieldType))
 			{
 				var o = Obj(f.Name);
+				bool isNew = o.GetComponent(f.FieldType) == null;
 				f.SetValue(script, o.GetComponent(f.FieldType) ?? o.AddComponent(f.FieldType));
 				if (f.FieldType == typeof(UIPanel) && isNew)
 					Hidden<TweenAlpha>(o).GetComponent<UIPanel>().alpha = 0f;
@@ -77,10 +77,12 @@ public static class Scenes
 		}
 	}
 
-	/// <summary>A page that starts hidden: its tween waits, disabled, to fade it in or slide it to x = 0.</summary>
-	static UIRect Hidden<T>(GameObject o) where T : UITweener, new()
+	/// <summary>A page (or, with page false, a widget) that starts hidden: its tween waits, disabled, to fade it in,
+	/// slide it to x = 0, turn it or pulse it.</summary>
+	static UIRect Hidden<T>(GameObject o, bool page = true) where T : UITweener, new()
 	{
-		Pages.Add(o);
+		if (page)
+			Pages.Add(o);
 		var tween = Add<T>(o);
 		tween.enabled = false;
 		if (tween is TweenPosition slide)
@@ -210,12 +212,10 @@ public static class Scenes
 			Hidden<TweenPosition>(page.gameObject);
 		foreach (var day in new[] { menu.day1, menu.day2, menu.day3, menu.day4, menu.day5, menu.day6 })
 		{
-			Hidden<TweenRotation>(day.gameObject);
-			Pages.Remove(day.gameObject);
+			Hidden<TweenRotation>(day.gameObject, false);
 			Add<BoxCollider>(day.gameObject);
 		}
-		Hidden<TweenScale>(menu.unlockButton.gameObject);
-		Pages.Remove(menu.unlockButton.gameObject);
+		Hidden<TweenScale>(menu.unlockButton.gameObject, false);
 		menu.errorSelection.text = "UNLOCK THIS CAR FIRST";
 		menu.errorSelection.enabled = false;
 		menu.headingLabel.text = "SELECT CAR";
@@ -311,8 +311,7 @@ public static class Scenes
 		}
 		var positions = new GameObject("Positions").AddComponent<Positions>();
 		Wire(positions);
-		Hidden<TweenAlpha>(positions.firstlabel.gameObject);
-		Pages.Remove(positions.firstlabel.gameObject);
+		Hidden<TweenAlpha>(positions.firstlabel.gameObject, false);
 		Wire(display);
 
 		var zone = new GameObject("TrackCameraZone");
