@@ -5,8 +5,9 @@ public class Credits : MonoBehaviour
 {
     void Start()
     {
-        // Resets time scale in case an earlier scene changed it.
+        // Resets time scale and volume in case an earlier scene changed them.
         Time.timeScale = 1;
+        AudioListener.volume = MainMenuScript.soundMaster;
         Admob.Instance().removeBanner("defaultBanner");
         GetComponent<AudioSource>().Play();
     }

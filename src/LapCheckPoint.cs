@@ -41,6 +41,7 @@ private bool complete;
 	first = false;
 	second = false;
 	third = false;
+	Display.currentLap = 0;
 	counter = 0;
 	levelcompleted = false;
 	}

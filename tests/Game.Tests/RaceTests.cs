@@ -62,6 +62,10 @@ public class RaceTests
 				crowd |= sound.isPlaying;
 		}
 		Assert.True(crowd);
+		game.Do("click RestartButton", "frames 2");
+		Assert.Equal("0", Label("currentLapLabel"));
+		game.Do("trigger StartLine Player", "click NextRace", "frames 2");
+		Assert.Equal("0", Label("currentLapLabel"));
 	}
 
 	[Fact]
@@ -151,8 +155,9 @@ public class RaceTests
 	public void InRaceMenu_QuitGoesToCredits()
 	{
 		using var game = Race();
-		game.Do("click QuitGameYesButton", "frames 1");
+		game.Do("key Escape", "frames 12", "click QuitGameYesButton", "frames 2");
 		Assert.Equal("Credits", Application.loadedLevelName);
+		Assert.Equal(1f, AudioListener.volume);
 		Assert.Null(Find("Car01"));
 	}
 
