@@ -58,6 +58,14 @@ public class GameHost
 		return value;
 	}
 
+	static Vector3 Vector(string text)
+	{
+		var n = text.Split(',').Select(Number).ToArray();
+		if (n.Length != 3)
+			throw new HostError("not x,y,z: " + text);
+		return new Vector3(n[0], n[1], n[2]);
+	}
+
 	static void Need(string[] word, int count, string usage)
 	{
 		if (word.Length != count)
@@ -198,9 +206,10 @@ public class GameHost
 		object v;
 		try
 		{
-			v = t == typeof(bool) ? bool.Parse(value) : t == typeof(string) ? value : t.IsEnum ? Enum.Parse(t, value) : Convert.ChangeType(Number(value), t, Invariant);
+			v = t == typeof(bool) ? bool.Parse(value) : t == typeof(string) ? value : t.IsEnum ? Enum.Parse(t, value)
+				: t == typeof(Vector3) ? Vector(value) : Convert.ChangeType(Number(value), t, Invariant);
 		}
-		catch (FormatException)
+		catch (SystemException)
 		{
 			throw new HostError("not a " + t.Name + ": " + value);
 		}
@@ -212,7 +221,8 @@ public class GameHost
 
 	static string Text(object v)
 	{
-		return v is IList list && !(v is string) ? "[" + list.Count + "]" : v is UnityEngine.Object o ? (o ? o.name : "null") : Convert.ToString(v, Invariant);
+		return v is IList list && !(v is string) ? "[" + list.Count + "]" : v is Material m && m ? m.name + " offset " + m.mainTextureOffset
+			: v is UnityEngine.Object o ? (o ? o.name : "null") : Convert.ToString(v, Invariant);
 	}
 
 	static void Show()
@@ -225,12 +235,14 @@ public class GameHost
 			Console.WriteLine("label " + label.name + ": \"" + label.text + "\" " + label.color);
 		Console.WriteLine("fills: " + string.Join(", ", live.Select(o => o.GetComponent<UISprite>())
 			.Where(s => s != null && s.enabled && !Scenes.Pages.Contains(s.gameObject) && Scenes.Visible(s.gameObject)).Select(s => s.name + " " + Text(s.fillAmount))));
+		Console.WriteLine("sounds: " + string.Join(", ", live.Where(o => o.GetComponents().OfType<AudioSource>().Any(a => a.isPlaying)).Select(o => o.name)));
 		Console.WriteLine("cameras: " + string.Join(", ", live.Where(o => o.GetComponent<Camera>() is Camera c && c.enabled).Select(o => o.name)));
 	}
 
 	static void ShowObject(GameObject o)
 	{
-		Console.WriteLine(o.name + (o.activeInHierarchy ? "" : " (inactive)") + " tag " + o.tag + " at " + o.transform.position + " turned " + o.transform.eulerAngles);
+		Console.WriteLine(o.name + (o.activeInHierarchy ? "" : " (inactive)") + " tag " + o.tag + " at " + o.transform.position + " turned " + o.transform.eulerAngles
+			+ " scale " + o.transform.localScale);
 		foreach (var c in o.GetComponents().Where(c => !(c is Transform)))
 		{
 			var values = c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.Name != "name")

@@ -216,6 +216,7 @@ public static class Scenes
 			Add<BoxCollider>(day.gameObject);
 		}
 		Hidden<TweenScale>(menu.unlockButton.gameObject, false);
+		menu.unlockButton.GetComponent<TweenScale>().style = UITweener.Style.PingPong;
 		menu.errorSelection.text = "UNLOCK THIS CAR FIRST";
 		menu.errorSelection.enabled = false;
 		menu.headingLabel.text = "SELECT CAR";

@@ -48,10 +48,13 @@ public class UIScrollBar : UIWidget
 /// <summary>
 /// Animates from the current value to `to` (forward) or `from` (reverse) over `duration` seconds of unscaled time,
 /// ends exactly on that value, then disables itself and calls onFinished. Playing again the way it already plays
-/// goes on as it was. Enabling a tween plays it forward.
+/// goes on as it was. Enabling a tween plays it forward. A PingPong tween turns back at each end and goes on while enabled.
 /// </summary>
 public abstract class UITweener : MonoBehaviour
 {
+	public enum Style { Once, PingPong }
+
+	public Style style = Style.Once;
 	public float duration = 0.5f;
 	public Action onFinished;
 	public Direction direction { get; private set; } = Direction.Forward;
@@ -91,6 +94,11 @@ public abstract class UITweener : MonoBehaviour
 		Value = t < 1f ? Vector3.Lerp(start, end, t) : end;
 		if (t < 1f)
 			return;
+		if (style == Style.PingPong)
+		{
+			Play(direction == Direction.Forward ? Direction.Reverse : Direction.Forward);
+			return;
+		}
 		playing = false;
 		enabled = false;
 		onFinished?.Invoke();

@@ -251,8 +251,11 @@ public class MenuTests
 		game.Do("click NextCarButton", "click SelectButton", "frames 1");
 		Assert.Equal(2, Application.loadedLevel);
 		Assert.True(Get<UILabel>("errorSelection").enabled);
-		Assert.True(Get<TweenScale>("unlockButton").enabled);
-		game.Do("frames 40");
+		game.Do("frames 9");
+		Assert.Equal(1.2f, Find("unlockButton").transform.localScale.x, 2);
+		game.Do("frames 10");
+		Assert.Equal(1f, Find("unlockButton").transform.localScale.x, 2);
+		game.Do("frames 21");
 		Assert.False(Get<UILabel>("errorSelection").enabled);
 		Assert.False(Get<TweenScale>("unlockButton").enabled);
 	}
