@@ -66,6 +66,20 @@ public class GameHost
 		return new Vector3(n[0], n[1], n[2]);
 	}
 
+	/// <summary>A typed value for a member or parameter of type t; one that does not fit is a host error.</summary>
+	static object Parse(Type t, string value)
+	{
+		try
+		{
+			return t == typeof(bool) ? bool.Parse(value) : t == typeof(string) ? value : t.IsEnum ? Enum.Parse(t, value)
+				: t == typeof(Vector3) ? Vector(value) : Convert.ChangeType(Number(value), t, Invariant);
+		}
+		catch (SystemException)
+		{
+			throw new HostError("not a " + t.Name + ": " + value);
+		}
+	}
+
 	static void Need(string[] word, int count, string usage)
 	{
 		if (word.Length != count)
@@ -169,7 +183,7 @@ public class GameHost
 		var (component, m) = owners[0];
 		var parameters = m.GetParameters();
 		object[] args = parameters.Select(p => value == null ? (p.HasDefaultValue ? p.DefaultValue : throw new HostError(method + " takes a value"))
-			: Convert.ChangeType(p.ParameterType == typeof(string) ? value : (object)Number(value), p.ParameterType, Invariant)).ToArray();
+			: Parse(p.ParameterType, value)).ToArray();
 		try
 		{
 			m.Invoke(component, args);
@@ -203,16 +217,7 @@ public class GameHost
 		var f = c.GetType().GetField(field);
 		var p = c.GetType().GetProperty(field);
 		Type t = f?.FieldType ?? (p != null && p.CanWrite ? p.PropertyType : null) ?? throw new HostError(type + " has no settable " + field);
-		object v;
-		try
-		{
-			v = t == typeof(bool) ? bool.Parse(value) : t == typeof(string) ? value : t.IsEnum ? Enum.Parse(t, value)
-				: t == typeof(Vector3) ? Vector(value) : Convert.ChangeType(Number(value), t, Invariant);
-		}
-		catch (SystemException)
-		{
-			throw new HostError("not a " + t.Name + ": " + value);
-		}
+		object v = Parse(t, value);
 		if (f != null)
 			f.SetValue(c, v);
 		else

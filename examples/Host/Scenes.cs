@@ -93,7 +93,10 @@ public static class Scenes
 		else if (tween is TweenRotation turn)
 			turn.to = new Vector3(0, 0, 15);
 		else if (tween is TweenScale pulse)
+		{
 			pulse.to = new Vector3(1.2f, 1.2f, 1);
+			pulse.style = UITweener.Style.PingPong;
+		}
 		return o.GetComponent<UIRect>() ?? Add<UISprite>(o);
 	}
 
@@ -216,7 +219,6 @@ public static class Scenes
 			Add<BoxCollider>(day.gameObject);
 		}
 		Hidden<TweenScale>(menu.unlockButton.gameObject, false);
-		menu.unlockButton.GetComponent<TweenScale>().style = UITweener.Style.PingPong;
 		menu.errorSelection.text = "UNLOCK THIS CAR FIRST";
 		menu.errorSelection.enabled = false;
 		menu.headingLabel.text = "SELECT CAR";
