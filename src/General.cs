@@ -116,7 +116,7 @@ completed = true;
 				}
 			PlayerPrefs.SetString("LASTCAR",Positions.sixthposition);
 			totalcashearnedLabel.text = cash.ToString();
-				if(!onceagain)
+				if(!onceagain && Positions.sixthposition != "PLAYER")
 				{
 				onceagain = true;
 				PlayerPrefs.SetInt("CASH",PlayerPrefs.GetInt("CASH") + 1000);
@@ -140,7 +140,7 @@ completed = true;
 				}
 				PlayerPrefs.SetString("LASTCAR2",Positions.fifthposition);
 				totalcashearnedLabel.text = cash.ToString();
-				if(!onceagain)
+				if(!onceagain && Positions.fifthposition != "PLAYER")
 				{
 				onceagain = true;
 				PlayerPrefs.SetInt("CASH",PlayerPrefs.GetInt("CASH") + 2000);
@@ -164,7 +164,7 @@ completed = true;
 				}
 				PlayerPrefs.SetString("LASTCAR3",Positions.fourthpositon);
 				totalcashearnedLabel.text = cash.ToString();
-				if(!onceagain)
+				if(!onceagain && Positions.fourthpositon != "PLAYER")
 				{
 				onceagain = true;
 				PlayerPrefs.SetInt("CASH",PlayerPrefs.GetInt("CASH") + 3000);
@@ -188,7 +188,7 @@ completed = true;
 				}
 				PlayerPrefs.SetString("LASTCAR4",Positions.thirdposition);
 				totalcashearnedLabel.text = cash.ToString();
-				if(!onceagain)
+				if(!onceagain && Positions.thirdposition != "PLAYER")
 				{
 				onceagain = true;
 				PlayerPrefs.SetInt("CASH",PlayerPrefs.GetInt("CASH") + 5000);
@@ -212,7 +212,7 @@ completed = true;
 				PlayerPrefs.SetInt("TRACK5",1);
 				}
 			totalcashearnedLabel.text = cash.ToString();
-				if(!onceagain)
+				if(!onceagain && Positions.secondposition != "PLAYER")
 				{
 				onceagain = true;
 				PlayerPrefs.SetInt("CASH",PlayerPrefs.GetInt("CASH") + 8000);

@@ -62,7 +62,7 @@ cashLabel.text = PlayerPrefs.GetInt("CASH").ToString();
 
 		if(Application.loadedLevel == 2)
 		{
-			if(Positions.sixthposition == "Player Car")
+			if(Positions.sixthposition == "PLAYER")
 			{
 			nextrace.text = "You Lost";
 			cash = 0;
@@ -90,7 +90,7 @@ cashLabel.text = PlayerPrefs.GetInt("CASH").ToString();
 		}
 		if(Application.loadedLevel == 3)
 		{
-			if(Positions.fifthposition == "Player Car")
+			if(Positions.fifthposition == "PLAYER")
 			{
 			nextrace.text = "You Lost";
 			cash = 0;
@@ -118,7 +118,7 @@ cashLabel.text = PlayerPrefs.GetInt("CASH").ToString();
 		}
 			if(Application.loadedLevel == 4)
 		{
-			if(Positions.fourthpositon == "Player Car")
+			if(Positions.fourthpositon == "PLAYER")
 			{
 			nextrace.text = "You Lost";
 			cash = 0;
@@ -146,7 +146,7 @@ cashLabel.text = PlayerPrefs.GetInt("CASH").ToString();
 		}
 			if(Application.loadedLevel == 5)
 		{
-			if(Positions.thirdposition == "Player Car")
+			if(Positions.thirdposition == "PLAYER")
 			{
 			nextrace.text = "You Lost";
 			cash = 0;
@@ -174,7 +174,7 @@ cashLabel.text = PlayerPrefs.GetInt("CASH").ToString();
 		}
 			if(Application.loadedLevel == 6)
 		{
-			if(Positions.secondposition == "Player Car")
+			if(Positions.secondposition == "PLAYER")
 			{
 			nextrace.text = "You Lost";
 			cash = 0;
@@ -235,7 +235,7 @@ Application.LoadLevel(1);
 public void NextRace()
 {
 	if(nextrace.text == "NEXT")
-	{Application.LoadLevel(3);}
+	{Application.LoadLevel(Application.loadedLevel+1);}
 }
 
 }

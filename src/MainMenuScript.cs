@@ -109,7 +109,6 @@ public class MainMenuScript : MonoBehaviour {
 		Heyzap.HZInterstitialAd.Fetch();
 		StartApp.StartAppWrapper.init();
 		StartApp.StartAppWrapper.loadAd();
-		StartApp.StartAppWrapper.showSplash();
 		Vungle.init(vungleAppID, new string[] { vunglePlacementID });
         Vungle.loadAd(vunglePlacementID);
         admob.Admob.Instance ().removeBanner ("defaultBanner");
@@ -684,6 +683,7 @@ public class MainMenuScript : MonoBehaviour {
     public void ViewAd()
     {
 		if (Heyzap.HZIncentivizedAd.isAvailable ()) {
+			heyzaponce = false;
 			Heyzap.HZIncentivizedAd.AdDisplayListener listener = delegate(string state, string tag) {
 				if(state.Equals("available")&& !heyzaponce)
 				{
@@ -3757,6 +3757,7 @@ public class MainMenuScript : MonoBehaviour {
 			if (different.Days == 1) {
 				dailyBonusPanel.GetComponent<TweenPosition> ().PlayForward();
 				switch (PlayerPrefs.GetInt ("BONUSDAY")) {
+				default:
 				case 1:
 					day1.GetComponent<TweenRotation> ().PlayForward ();
 					day2.GetComponent<BoxCollider> ().enabled = false;

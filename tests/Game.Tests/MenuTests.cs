@@ -32,11 +32,18 @@ public class MenuTests
 	public void Boot_ShowsTheBannerOnlyWithoutTheAdsPurchase()
 	{
 		using (var fresh = new Session())
+		{
 			Assert.Contains("Ad: AdMob banner defaultBanner shown", fresh.Printed);
+			Assert.Equal(2, fresh.Printed.Split("Ad: StartApp splash shown").Length);
+		}
 		using var paid = new Session(() => PlayerPrefs.SetInt("ADSUNLOCK", 1));
 		paid.Do("frames 1");
-		Assert.DoesNotContain("banner defaultBanner shown", paid.Printed);
 		Assert.False(Find("removeAds").activeSelf);
+		paid.ToCarSelection();
+		paid.Do("click SelectButton", "frames 2");
+		Assert.Equal(3, Application.loadedLevel);
+		Assert.DoesNotContain("banner defaultBanner shown", paid.Printed);
+		Assert.DoesNotContain("splash", paid.Printed);
 	}
 
 	[Fact]
@@ -71,6 +78,12 @@ public class MenuTests
 		Assert.Equal(80, Cash);
 		Assert.Equal(4, PlayerPrefs.GetInt("BONUSDAY"));
 		Assert.Equal(2000f, X("dailyBonusPanel"));
+		PlayerPrefs.SetString("PlayDate", Ago(TimeSpan.FromHours(30)));
+		PlayerPrefs.SetInt("BONUSDAY", 7);
+		game.Restart();
+		game.Do("frames 12");
+		Assert.Equal(15f, Find("day1").transform.localEulerAngles.z, 2);
+		Assert.False(Get<BoxCollider>("day6").enabled);
 	}
 
 	[Fact]
@@ -107,8 +120,10 @@ public class MenuTests
 		Assert.Equal(150, Cash);
 		game.Do("click ViewAd");
 		Assert.Equal(300, Cash);
+		game.Do("click ViewAd", "click ViewAd");
+		Assert.Equal(600, Cash);
 		Assert.Contains("interstitial shown", game.Do("click StaticAD"));
-		Assert.Equal(325, Cash);
+		Assert.Equal(625, Cash);
 	}
 
 	[Fact]

@@ -111,6 +111,7 @@ public class RaceTests
 				game.Lap("EnemyCar" + car);
 		game.Finish();
 		Assert.Equal("YOU LOST", Label("playerFinishingPosition"));
+		Assert.Equal(1050, Cash);
 		Assert.False(Find("nextrace").activeSelf);
 		Assert.Equal(0, PlayerPrefs.GetInt("TRACK2"));
 		game.Do("click RestartButton", "frames 1");
@@ -176,9 +177,13 @@ public class RaceTests
 		var still = main.position;
 		game.Do("frames 1");
 		Assert.Equal(still, main.position);
-		game.Do("set Car01 RCC_CarControllerV3.speed 150", "frames 1");
-		Assert.NotEqual(still, main.position);
-		Assert.InRange((main.position - still).magnitude, 0f, 0.7f);
+		game.Do("set Car01 RCC_CarControllerV3.speed 150");
+		for (int frame = 0; frame < 20; frame++)
+		{
+			game.Do("frames 1");
+			Assert.NotEqual(still, main.position);
+			Assert.InRange((main.position - still).magnitude, 0f, 0.7f);
+		}
 		Assert.False(Find("speedEffect").activeSelf);
 		game.Do("set Car01 RCC_CarControllerV3.speed 190", "frames 1");
 		Assert.True(Find("speedEffect").activeSelf);
@@ -218,7 +223,26 @@ public class RaceTests
 		game.Do("frames 20");
 		Assert.Equal("3000", Label("totalcashearnedLabel"));
 		Assert.Equal(50 + 3000, Cash);
-		game.Do("click Generals.QuitGameYesButton");
+		game.Do("click Generals.NextRace", "frames 2");
+		Assert.Equal(5, Application.loadedLevel);
+		game.Do("set Generals Generals.enabled true", "click Generals.QuitGameYesButton");
 		Assert.True(game.Quit);
+	}
+
+	[Fact]
+	public void Generals_LastOfTheFourLosesAndPaysNothing()
+	{
+		using var game = Race();
+		game.Do("set Generals Generals.enabled true");
+		for (int car = 1; car <= 3; car++)
+			for (int lap = 0; lap < 4; lap++)
+				game.Lap("EnemyCar" + car);
+		game.Finish();
+		Assert.Equal("PLAYER", Label("fourthpositionLabel"));
+		Assert.Equal("You Lost", Label("nextrace"));
+		Assert.Equal("0", Label("totalcashearnedLabel"));
+		Assert.Equal(50, Cash);
+		game.Do("click Generals.NextRace", "frames 2");
+		Assert.Equal(4, Application.loadedLevel);
 	}
 }
