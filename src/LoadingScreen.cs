@@ -8,9 +8,8 @@ public static int levelToLoad;
     {
     Time.timeScale = 1;
 		admob.Admob.Instance().removeBanner("defaultBanner");
-		if(PlayerPrefs.GetInt("ADSUNLOCK") != 1)
-			admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.TOP_CENTER, 0, "defaultBanner");
 			if(PlayerPrefs.GetInt("ADSUNLOCK") != 1){
+				admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.TOP_CENTER, 0, "defaultBanner");
 				if(admob.Admob.Instance().isInterstitialReady())
 				{
 				admob.Admob.Instance().showInterstitial();
