@@ -237,7 +237,7 @@ public class Positions : MonoBehaviour {
 		// Every car needs a PlayerPositionWayPoints component, or this throws. The sort is stable,
 		// so equal counts keep array order and the player wins ties. Example: player 3, Subaru 3,
 		// Dodge 4 gives Dodge, player, Subaru. Hidden rivals are still ranked.
-		carsPosition = cars.OrderByDescending(caru => caru.GetComponent<PlayerPositionWayPoints>().waypointCounter).ToArray();
+		carsPosition = cars.OrderByDescending(car => car.GetComponent<PlayerPositionWayPoints>().waypointCounter).ToArray();
 		
 		
 		
