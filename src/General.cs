@@ -25,7 +25,7 @@ private int cash;
 private bool completed;
 private bool once;
 private bool onceagain;
-int temp;
+int prize;
 
 	void Awake () 
 	{
@@ -264,27 +264,27 @@ completed = true;
 			if(Positions.firstposition == "PLAYER")
 			{
 				playerFinishingPosition.text = "FIRST";
-				temp = 3000;
+				prize = 3000;
 				if(cash != 3000)
 				{cash = cash + 30;}
 			} 
 			else if(Positions.secondposition == "PLAYER")
 			{
 				playerFinishingPosition.text = "SECOND";
-				temp = 2000;
+				prize = 2000;
 				if(cash != 2000)
 				{cash = cash + 20;}
 			} 
 			else if(Positions.thirdposition == "PLAYER") 
 			{
 				playerFinishingPosition.text = "THIRD";
-				temp = 1000;
+				prize = 1000;
 				if(cash != 1000)
 				{cash = cash + 10;}
 			} 
 			else 
 			{
-				temp = 0;
+				prize = 0;
 				cash = 0;
 				playerFinishingPosition.text =Positions.playerposition;
 			}
@@ -296,7 +296,7 @@ completed = true;
 				admob.Admob.Instance().removeBanner("defaultBanner");
 				admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.MIDDLE_CENTER, 0, "defaultBanner");     
 				}
-			PlayerPrefs.SetInt("CASH",PlayerPrefs.GetInt("CASH") + temp);
+			PlayerPrefs.SetInt("CASH",PlayerPrefs.GetInt("CASH") + prize);
 				
 			if(PlayerPrefs.GetInt("ADSUNLOCK") != 1){
 				if (Vungle.isAdvertAvailable(vunglePlacementID)) 
