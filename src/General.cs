@@ -61,7 +61,7 @@ AudioListener.volume = 0;
 }
 else
 {
-if(RaceStart.hello == true){
+if(RaceStart.raceStarted == true){
 otherGui.SetActive(true);
 }
 mapCamera.SetActive(true);

@@ -28,12 +28,12 @@ public class RaceStart : MonoBehaviour {
 	private float timersecond = 4.0f ;
 	private bool once ;
 	
-	public static bool hello ;
+	public static bool raceStarted ;
 
 	// Use this for initialization
 	void Start () {
 
-		hello = false ;
+		raceStarted = false ;
 
 		if (!playercar) 
 		{
@@ -95,8 +95,8 @@ public class RaceStart : MonoBehaviour {
 
 
 	/// <summary>
-	/// Car controllers are enabled only here, so no car moves before this is pressed; hello tells
-	/// SoundsPlay the race is running.
+	/// Car controllers are enabled only here, so no car moves before this is pressed;
+	/// raceStarted tells SoundsPlay the race is running.
 	/// </summary>
 	public void StartButton()
 	{
@@ -105,7 +105,7 @@ public class RaceStart : MonoBehaviour {
 		mapCamera.SetActive(true);
 
 
-		hello = true ;
+		raceStarted = true ;
 
 		playercar.GetComponent<RCC_CarControllerV3> ().enabled = true ;
 		enemycar1.GetComponent<RCC_CarControllerV3> ().enabled = true ;

@@ -23,7 +23,7 @@ public class SoundsPlay : MonoBehaviour {
 
 	void Update () 
 	{
-		if (RaceStart.hello) 
+		if (RaceStart.raceStarted) 
 		{
 			if(timer >= 0)
 			{
