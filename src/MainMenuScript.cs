@@ -674,8 +674,7 @@ public class MainMenuScript : MonoBehaviour {
     }
     public void ClaimRewardButton()
     {
-        int randomReward = 50;
-        PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") + randomReward);
+        PlayerPrefs.SetInt("CASH", PlayerPrefs.GetInt("CASH") + 50);
         SetFirstTimeComponents();
 		PlayerPrefs.SetInt ("CLICKABLE", 1);
         claimRewardPanel.alpha = 0f;
