@@ -74,7 +74,7 @@ public class Display : MonoBehaviour
         first.text = Positions.firstposition;
         second.text = Positions.secondposition;
         third.text = Positions.thirdposition;
-        fourth.text = Positions.fourthpositon;
+        fourth.text = Positions.fourthposition;
         fifth.text = Positions.fifthposition;
         sixth.text = Positions.sixthposition;
 

@@ -148,7 +148,7 @@ completed = true;
 			}
 			if(Application.loadedLevel == 6)
 			{
-				if(Positions.fourthpositon == "PLAYER")
+				if(Positions.fourthposition == "PLAYER")
 				{
 				nextrace.SetActive(false);
 				cash = 0;
@@ -162,9 +162,9 @@ completed = true;
 				playerFinishingPosition.text = Positions.playerposition;
 				PlayerPrefs.SetInt("TRACK3",1);
 				}
-				PlayerPrefs.SetString("LASTCAR3",Positions.fourthpositon);
+				PlayerPrefs.SetString("LASTCAR3",Positions.fourthposition);
 				totalcashearnedLabel.text = cash.ToString();
-				if(!onceagain && Positions.fourthpositon != "PLAYER")
+				if(!onceagain && Positions.fourthposition != "PLAYER")
 				{
 				onceagain = true;
 				PlayerPrefs.SetInt("CASH",PlayerPrefs.GetInt("CASH") + 3000);

@@ -75,7 +75,7 @@ cashLabel.text = PlayerPrefs.GetInt("CASH").ToString();
 			firstpositionLabel.text = Positions.firstposition;
 			secondpositionLabel.text = Positions.secondposition;
 			thirdpositionLabel.text = Positions.thirdposition;
-			fourthpositionLabel.text = Positions.fourthpositon;
+			fourthpositionLabel.text = Positions.fourthposition;
 			fifthpositionLabel.text = Positions.fifthposition;
 			sixthpositionLabel.text = Positions.sixthposition;
 			PlayerPrefs.SetString("LASTCAR",Positions.sixthposition);
@@ -103,7 +103,7 @@ cashLabel.text = PlayerPrefs.GetInt("CASH").ToString();
 			firstpositionLabel.text = Positions.firstposition;
 			secondpositionLabel.text = Positions.secondposition;
 			thirdpositionLabel.text = Positions.thirdposition;
-			fourthpositionLabel.text = Positions.fourthpositon;
+			fourthpositionLabel.text = Positions.fourthposition;
 			fifthpositionLabel.text = Positions.fifthposition;
 			sixthpositionLabel.text = "---------------";
 			PlayerPrefs.SetString("LASTCAR2",Positions.fifthposition);
@@ -118,7 +118,7 @@ cashLabel.text = PlayerPrefs.GetInt("CASH").ToString();
 		}
 			if(Application.loadedLevel == 4)
 		{
-			if(Positions.fourthpositon == "PLAYER")
+			if(Positions.fourthposition == "PLAYER")
 			{
 			nextrace.text = "You Lost";
 			cash = 0;
@@ -131,10 +131,10 @@ cashLabel.text = PlayerPrefs.GetInt("CASH").ToString();
 			firstpositionLabel.text = Positions.firstposition;
 			secondpositionLabel.text = Positions.secondposition;
 			thirdpositionLabel.text = Positions.thirdposition;
-			fourthpositionLabel.text = Positions.fourthpositon;
+			fourthpositionLabel.text = Positions.fourthposition;
 			fifthpositionLabel.text = "---------------";
 			sixthpositionLabel.text = "---------------";
-			PlayerPrefs.SetString("LASTCAR3",Positions.fourthpositon);
+			PlayerPrefs.SetString("LASTCAR3",Positions.fourthposition);
 			totalcashearnedLabel.text = cash.ToString();
 			if(!once)
 			{

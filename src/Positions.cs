@@ -30,7 +30,7 @@ public class Positions : MonoBehaviour {
 	public static string firstposition;
 	public static string secondposition;
 	public static string thirdposition;
-	public static string fourthpositon;
+	public static string fourthposition;
 	public static string fifthposition; 
 	public static string sixthposition ;
 
@@ -284,7 +284,7 @@ public class Positions : MonoBehaviour {
 		else if(carsPosition[3] == playerCar)
 		{
 			
-			fourthpositon = "PLAYER" ;
+			fourthposition = "PLAYER" ;
 			playerposition = "FOURTH" ;
 			play = false ;
 			check = false ;
@@ -346,7 +346,7 @@ public class Positions : MonoBehaviour {
 		else if(carsPosition[3] == enemyCar1)
 		{
 			
-			fourthpositon = "SUBARU" ;
+			fourthposition = "SUBARU" ;
 			
 		}
 		else if(carsPosition[4] == enemyCar1)
@@ -386,7 +386,7 @@ public class Positions : MonoBehaviour {
 		else if(carsPosition[3] == enemyCar2)
 		{
 			
-			fourthpositon = "DODGE" ;
+			fourthposition = "DODGE" ;
 			
 		}
 		else if(carsPosition[4] == enemyCar2)
@@ -427,7 +427,7 @@ public class Positions : MonoBehaviour {
 		else if(carsPosition[3] == enemyCar3)
 		{
 			
-			fourthpositon = "AUDI" ;
+			fourthposition = "AUDI" ;
 			
 		}
 		else if(carsPosition[4] == enemyCar3)
@@ -466,7 +466,7 @@ public class Positions : MonoBehaviour {
 		else if(carsPosition[3] == enemyCar4)
 		{
 			
-			fourthpositon = "PORSCHE" ;
+			fourthposition = "PORSCHE" ;
 			
 		}
 		else if(carsPosition[4] == enemyCar4)
@@ -506,7 +506,7 @@ public class Positions : MonoBehaviour {
 		else if(carsPosition[3] == enemyCar5)
 		{
 			
-			fourthpositon = "INFINITY" ;
+			fourthposition = "INFINITY" ;
 			
 		}
 		else if(carsPosition[4] == enemyCar5)
