@@ -69,9 +69,9 @@ public static class Scenes
 			else if (typeof(Component).IsAssignableFrom(f.FieldType))
 			{
 				var o = Obj(f.Name);
-				bool isNew = o.GetComponent(f.FieldType) == null;
-				f.SetValue(script, o.GetComponent(f.FieldType) ?? o.AddComponent(f.FieldType));
-				if (f.FieldType == typeof(UIPanel) && isNew)
+				var existing = o.GetComponent(f.FieldType);
+				f.SetValue(script, existing ?? o.AddComponent(f.FieldType));
+				if (f.FieldType == typeof(UIPanel) && existing == null)
 					Hidden<TweenAlpha>(o).GetComponent<UIPanel>().alpha = 0f;
 			}
 		}
@@ -204,7 +204,7 @@ public static class Scenes
 		Under("dailyBonusPanel", "day1", "day2", "day3", "day4", "day5", "day6");
 		menu.mainPanel.alpha = 1f;
 		Pages.Add(menu.claimRewardPanel.gameObject);
-		foreach (var page in new[] { menu.upgradeEngine, menu.upgradeGear, menu.upgradeSuspension, menu.upgradeTyres })
+		foreach (var page in pages)
 		{
 			Pages.Add(page.gameObject);
 			page.alpha = 0f;
